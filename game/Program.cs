@@ -48,7 +48,8 @@ public static class Program {
 		}
 		float[][] fingers = words.Skip(1).Select(word => word.Split(',').Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray()).ToArray();
 		StringBuilder output = new StringBuilder();
-		for (int frame = 0; frame < int.Parse(words[0]) && !Application.quit; frame++) {
+		int frames = int.Parse(words[0]);
+		for (int frame = 0; frame < frames && !Application.quit; frame++) {
 			Input.touches = fingers.Select(finger => Finger(finger, frame)).ToArray();
 			MonoBehaviour.RunFrame();
 			if (Application.quit) {

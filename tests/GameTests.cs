@@ -40,7 +40,8 @@ public class GameTests {
 		Program.Begin();
 		Assert.Contains("draw zagr 96 1000 53.33 50", Program.Line("1"));
 		Assert.Contains("draw zagr 96 1000 54.86 50", Program.Line("60"));
-		string end = Program.Line("2019");
+		Assert.Contains("draw loading", Program.Line("2010"));
+		string end = Program.Line("9");
 		Assert.DoesNotContain("draw loading", end);
 		Assert.Contains("draw игра 800 300 300 200", end);
 	}
