@@ -73,7 +73,7 @@ public class povorotCamera : MonoBehaviour {
 			
 			
 		if (Input.touchCount > 0){
-		 if (Input.GetTouch(0).phase == TouchPhase.Moved) 
+		 if (Input.GetTouch(0).phase == TouchPhase.Moved && _camerass.Contains(new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y))) 
 			{
 			 Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 			 // direction is static, so every instance shares it. It is clamped to ±360 and scaled

@@ -83,10 +83,9 @@ public class pyls : MonoBehaviour {
 		if (_руль) 
 		{
 			
-			// The test passes if any touch lies in the wheel, but the deltas come from touches 0
-			// and 1 whichever of them that is.
+			// Touches 0 and 1 each steer only while they lie in the wheel themselves.
 			if(Input.touchCount > 0){
-		 		if (Input.GetTouch(0).phase == TouchPhase.Moved) 
+		 		if (Input.GetTouch(0).phase == TouchPhase.Moved && mainRect.Contains(new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y))) 
 				{
 			 	Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 			 	direction += touchDeltaPosition.x * -1*8* Time.deltaTime ;
@@ -104,7 +103,7 @@ public class pyls : MonoBehaviour {
 			// A second moving finger adds its drag too, so two fingers can move direction twice as
 			// far in one frame.
 			if(Input.touchCount > 1){
-		 		if (Input.GetTouch(1).phase == TouchPhase.Moved) 
+		 		if (Input.GetTouch(1).phase == TouchPhase.Moved && mainRect.Contains(new Vector2(Input.GetTouch(1).position.x, Screen.height - Input.GetTouch(1).position.y))) 
 				{
 			 	Vector2 touchDeltaPosition = Input.GetTouch(1).deltaPosition;
 			 	direction += touchDeltaPosition.x * -1 *8* Time.deltaTime ;

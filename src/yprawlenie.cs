@@ -258,7 +258,7 @@ public class yprawlenie : MonoBehaviour {
 		 if (Input.touchCount > 0) {
 
 		 
-		if (Input.GetTouch(0).phase == TouchPhase.Moved) 
+		if (Input.GetTouch(0).phase == TouchPhase.Moved && _R.Contains(new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y))) 
 			{
 			 Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 			 regyl += touchDeltaPosition.x * -1*75* Time.deltaTime ;
@@ -357,8 +357,9 @@ public class yprawlenie : MonoBehaviour {
 			вращение = false;
 			назад = true;
 			
-			// The torque scales with frame time: about 183 at 60 fps and 367 at 30 fps.
-			Speedss = 11000*Time.deltaTime;
+			// A fixed torque, the one that 11000 a second gives over a 60 fps frame, so braking is
+			// as strong at any frame rate.
+			Speedss = 11000/60f;
 			
 			WheelRight.GetComponent<WheelCollider>().motorTorque = 0;
 			WheelLeft.GetComponent<WheelCollider>().motorTorque = 0;

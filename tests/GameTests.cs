@@ -122,6 +122,7 @@ public class GameTests {
 		Assert.Contains("draw DDDD", gap);
 		Assert.Contains("motorTorque 80 80 80 80 80 80", Program.Line("1 " + Gas));
 		Assert.Contains("draw RRRR", Program.Line("1 " + Gear + ",-4,0"));
+		Assert.Contains("draw R 1550", Level("1 1000,700,48,0 " + Gear));
 	}
 
 	[Fact]
@@ -134,6 +135,13 @@ public class GameTests {
 		Assert.Contains("brakeTorque 0 0 183.33 183.33 183.33 183.33", both);
 		string spin = both.Split('\n').First(line => line.StartsWith("spin"));
 		Assert.Contains(spin, Program.Line("5 " + Brake));
+		Time.deltaTime = 1 / 120f;
+		try {
+			Assert.Contains("brakeTorque 0 0 183.33 183.33 183.33 183.33", Program.Line("1 " + Brake));
+		}
+		finally {
+			Time.deltaTime = 1 / 60f;
+		}
 	}
 
 	// Job 6
@@ -143,6 +151,8 @@ public class GameTests {
 		Assert.Contains("steering -8 wheels 4 4", turn);
 		Assert.Contains("draw guiTextur 100 600 400 400 rotated 4", turn);
 		Assert.Contains("steering 60 wheels -30 -30", Program.Line("2 " + Wheel + ",-300,0"));
+		Assert.Contains("steering 60 wheels -30 -30", Program.Line("1 1000,700,30,0 " + Wheel));
+		Assert.Contains("steering 60 wheels -30 -30", Program.Line("1 " + Wheel + " 1000,700,30,0"));
 	}
 
 	// Job 7
@@ -150,6 +160,7 @@ public class GameTests {
 	public void DraggingTheCameraAreaTurnsTheCameraUpToTheClamp () {
 		Assert.Contains("yaw 12", Level("1 " + CameraArea + ",-60,0"));
 		Assert.Contains("yaw 12", Program.Line("1 1000,700,-60,0"));
+		Assert.Contains("yaw 12", Program.Line("1 1000,700,-60,0 " + CameraArea));
 		for (int i = 0; i < 4; i++) {
 			Program.Line("1 " + CameraArea + ",-6000,0");
 		}

@@ -9,7 +9,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float deltaTime { get { return 1 / 60f; } }
+		public static float deltaTime = 1 / 60f;
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary }
