@@ -34,7 +34,6 @@ public class GameTests {
 		return Level("1 " + Gear + "," + gearDrag, "1 " + Gas);
 	}
 
-	// Job 1
 	[Fact]
 	public void LoadingBarWidensThenTheMenuShows () {
 		Program.Begin();
@@ -46,7 +45,6 @@ public class GameTests {
 		Assert.Contains("draw игра 800 300 300 200", end);
 	}
 
-	// Job 2
 	[Fact]
 	public void StartPageOpensTheLevelsAndQuits () {
 		Assert.DoesNotContain("draw open", Menu("LevelSave=0"));
@@ -54,7 +52,6 @@ public class GameTests {
 		Assert.StartsWith("Quit", Menu("LevelSave=0", Выход));
 	}
 
-	// Job 3
 	[Fact]
 	public void SavedGameOpensLevelsUpToItAndLocksTheRest () {
 		string page = Menu("LevelSave=2", Игра);
@@ -81,7 +78,6 @@ public class GameTests {
 		Assert.Contains("LoadLevel уровень16\n", Menu("LevelSave=25", Игра, Вперед, Tap(7)));
 	}
 
-	// Job 4
 	[Fact]
 	public void PauseMenuGoesBackToTheMenuRestartsAndContinues () {
 		string panel = Level(Corner);
@@ -95,7 +91,6 @@ public class GameTests {
 		Assert.DoesNotContain("draw Wmenu", Program.Line(Continue));
 	}
 
-	// Job 5 and the gear rules
 	[Fact]
 	public void DriveAndGasTurnTheWheelsAndRaiseThePitch () {
 		Assert.Contains("draw R 1550 250 300 300", Level("1"));
@@ -144,7 +139,6 @@ public class GameTests {
 		}
 	}
 
-	// Job 6
 	[Fact]
 	public void DraggingTheWheelSteersUpToThirty () {
 		string turn = Level("1 " + Wheel + ",30,0");
@@ -155,7 +149,6 @@ public class GameTests {
 		Assert.Contains("steering 60 wheels -30 -30", Program.Line("1 " + Wheel + " 1000,700,30,0"));
 	}
 
-	// Job 7
 	[Fact]
 	public void DraggingTheCameraAreaTurnsTheCameraUpToTheClamp () {
 		Assert.Contains("yaw 12", Level("1 " + CameraArea + ",-60,0"));
@@ -167,7 +160,6 @@ public class GameTests {
 		Assert.Contains("yaw 4320", Program.Line("1"));
 	}
 
-	// Job 8
 	[Fact]
 	public void TwoTouchesPinchTheFieldOfViewWithinItsLimits () {
 		Assert.Contains("fieldOfView 50", Level("2 900,900,-5,0 1100,900,5,0"));
@@ -182,7 +174,6 @@ public class GameTests {
 		Assert.Equal(5.1f, view.orthographicSize, 3);
 	}
 
-	// Job 9
 	[Fact]
 	public void PictureIsDrawnTurnedByItsAngle () {
 		Assert.Contains("draw guiTextur 800 100 200 200 rotated 30", Level("1"));
