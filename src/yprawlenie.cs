@@ -45,7 +45,7 @@ public class yprawlenie : MonoBehaviour {
 	public Texture2D DDDD;
 	public Texture2D RRRR;
 	public Texture2D регулировка;
-	private Rect _регулирока;
+	private Rect _регулировка;
 	
 	public Texture2D R;
 	public Texture2D R1;
@@ -235,11 +235,11 @@ public class yprawlenie : MonoBehaviour {
 		
 		
 		
-		_регулирока = new Rect (screenW7 / posx7, screenH7 / posy7, screenW7 / widt7, screenH7 / heigh7) ;
+		_регулировка = new Rect (screenW7 / posx7, screenH7 / posy7, screenW7 / widt7, screenH7 / heigh7) ;
 		// The lever is drawn last because this rotation stays in the GUI matrix and would also
 		// turn any texture drawn after it.
 		GUIUtility.RotateAroundPivot(regyl, new Vector2((screenW7 / posx7) + (screenW7 / widt7)/2, (screenH7 / posy7) + (screenH7 / heigh7)/2));
-		GUI.DrawTexture(_регулирока, регулировка);
+		GUI.DrawTexture(_регулировка, регулировка);
 		
 		
 		
@@ -247,8 +247,6 @@ public class yprawlenie : MonoBehaviour {
 	
 	
 	void  Update (){
-		
-		bool _регулировкаs = IsTouchContains (_регулирока);
 		
 		bool _RR = IsTouchContains (_R);
 		
