@@ -23,12 +23,12 @@ public	Texture2D	zanovo1;
 	/// <summary>
 	/// 0 shows the corner button; 1 shows the panel.
 	/// </summary>
-	int windown;
+	int window;
 	public int zanovoss;
 	
 	// Use this for initialization
 	void Start () {
-		windown = 0;
+		window = 0;
 		
 		// Read once, so later screen resizes are not followed.
 		screenW3 = Screen.width;
@@ -77,7 +77,7 @@ public	Texture2D	zanovo1;
 	
 	void OnGUI () {
 		
-		if (windown==0) {
+		if (window==0) {
 			// The fields are divisors of the screen size. At 1920x1080 this gives x≈1670, y≈43,
 			// w≈274, h=135. A zero divisor gives an infinite rect.
 			_menu10 = new Rect(screenW3/posx3, screenH3/posy3, screenW3/widt3, screenH3/heigh3);
@@ -89,19 +89,19 @@ public	Texture2D	zanovo1;
 	bool touched = IsTouchContains(_menu10);
 		 if (touched)
 			{				
-			windown=1;
+			window=1;
 			}
 		
 		
-		if (windown == 1) {
+		if (window == 1) {
 			
 			_Wmenu = new Rect(screenW4/posx4, screenH4/posy4, screenW4/widt4, screenH4/heigh4);
 						GUI.DrawTexture (_Wmenu, Wmenu);
 					
 					
-			bool touched03 = IsTouchContains(_Wmenu);
+			bool touchedMenu = IsTouchContains(_Wmenu);
 
-	       if (touched03) {
+	       if (touchedMenu) {
 	       	Application.LoadLevel("menu");
 	       }	
 			
@@ -111,8 +111,8 @@ public	Texture2D	zanovo1;
 						GUI.DrawTexture (_zanovo1, zanovo1);				
 					
 					
-			bool touched06 = IsTouchContains(_zanovo1);
-	       if (touched06) {
+			bool touchedRestart = IsTouchContains(_zanovo1);
+	       if (touchedRestart) {
 	       	Application.LoadLevel(zanovoss);
 	       }
 			
@@ -120,10 +120,10 @@ public	Texture2D	zanovo1;
 						GUI.DrawTexture (_prodol, prodol);
 					
 					
-			bool touched07 = IsTouchContains(_prodol);
+			bool touchedContinue = IsTouchContains(_prodol);
 
-	        if (touched07) {
-				windown=0;
+	        if (touchedContinue) {
+				window=0;
 	 }	
 					
 		}
